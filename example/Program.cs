@@ -11,7 +11,7 @@ foreach (var field in type.GetFields())
     else if (field.FieldType.IsSubclassOf(typeof(Component))) field.SetValue(script, new GameObject().AddComponent(field.FieldType));
 }
 player.SendMessage("Start");
-var scene = -1;
+var scene = SceneManager.GetActiveScene().buildIndex;
 for (string line; (line = Console.ReadLine()) != null;)
 {
     var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries).Append("").ToArray();
