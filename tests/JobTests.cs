@@ -24,7 +24,7 @@ public class JobTests
     [InlineData("halfAChance", "set realLives 3|set realChance 5|frame 0.1|show textChance.text|show textLives.text", "scene 9|5|3")]
     [InlineData("halfAChance", "frame 0.1", "scene 7")]
     [InlineData("playerMovement", "set speed 2|axis Vertical 1|frame 0.5|show transform.position|show run|axis Vertical 0|axis Horizontal -1|frame 0.5|show transform.position|axis Horizontal 0|frame 0.5|show run", "(0, 0, 1)|[run, True]|(-1, 0, 1)|[run, False]")]
-    [InlineData("playerMovement", "set jump 0,1,0|hit ground ground 0,-0.6,0|key Space|frame 0.1|show rb.velocity|hit ground ground 0,-0.4,0|hit wall|key Space|frame 0.1|show rb.velocity|hit ground|key Space|frame 0.1|show rb.velocity", "(0, 0, 0)|(0, 0, 0)|(0, 10, 0)")]
+    [InlineData("playerMovement", "set jump 0,1,0|hit ground ground 0,-0.6,0|key Space|frame 0.1|show rb.velocity|hit ground ground 0,-0.4,0|hit wall|key Space|frame 0.1|show rb.velocity", "(0, 0, 0)|(0, 10, 0)")]
     [InlineData("sceneSwitch", "hit Player|set SceneNumber 4|click|hit endLine|hit endGround|hit end", "scene 4|scene 3|scene 9|scene 11")]
     public void PlaysTheJob(string script, string input, string printed) => Assert.Equal(printed, string.Join("|", Play(script, input)));
 

@@ -50,7 +50,7 @@ public class playerMovement : MonoBehaviour
         }
         else 
         {
-            isGrounded = false;
+            isGrounded = Physics.Raycast(transform.position, Vector3.down, 0.5f, 1 << LayerMask.NameToLayer("ground"));
         }
     }
 }
